@@ -151,7 +151,7 @@ FormBorderStyle = FormBorderStyle.Sizable;
 else{
 // The band that hides it again is one caption taller than that, so the bar stays while the mouse
 // is on it.
-if (pt.Y < SystemInformation.CaptionHeight * 2 + SystemInformation.FrameBorderSize.Height){
+if (pt.Y >= SystemInformation.CaptionHeight * 2 + SystemInformation.FrameBorderSize.Height){
 FormBorderStyle = FormBorderStyle.None;
 }
 }
