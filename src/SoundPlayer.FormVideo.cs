@@ -25,7 +25,7 @@ namespace SoundPlayer
         /// </summary>
         const int HIDE_CURSOR_TIME = 3000;
         Point prePoint;
-        bool cursorVisible = false;
+        bool cursorVisible = true;
 public FormVideo()
 {
 InitializeComponent();
