@@ -80,7 +80,6 @@ namespace AxWMPLib
         public void close()
         {
             url = "";
-            waiting = false;
             status = "";
             playState = WMPPlayState.wmppsStopped;
             Invalidate();
