@@ -218,6 +218,7 @@ graphics.FillRectangle(Brushes.Black, graphics.VisibleClipBounds);
 graphics.Dispose();
 canvas.MakeTransparent();
 Cursor cursor = new Cursor(Icon.FromHandle(canvas.GetHicon()).Handle);
+canvas.Dispose();
 
 this.Cursor = cursor;
 }
