@@ -41,30 +41,30 @@ cTimer.Start();
 private void GetInitialValue(){
 // Only lines starting with a known bracketed key are read; a value that is not an integer makes
 // int.Parse throw.
-string[] aa = File.ReadAllText(iniFileName, Encoding.GetEncoding("Shift_JIS")).Split(new string[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries);
-foreach (var stmp in aa){
-if (stmp.IndexOf("[LocationX]") == 0){
-iniLocationX = int.Parse(stmp.Substring("[LocationX]".Length));
+string[] lines = File.ReadAllText(iniFileName, Encoding.GetEncoding("Shift_JIS")).Split(new string[]{Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries);
+foreach (var line in lines){
+if (line.IndexOf("[LocationX]") == 0){
+iniLocationX = int.Parse(line.Substring("[LocationX]".Length));
 }
 else
-if (stmp.IndexOf("[LocationY]") == 0){
-iniLocationY = int.Parse(stmp.Substring("[LocationY]".Length));
+if (line.IndexOf("[LocationY]") == 0){
+iniLocationY = int.Parse(line.Substring("[LocationY]".Length));
 }
 else
-if (stmp.IndexOf("[SizeX]") == 0){
-iniSizeX = int.Parse(stmp.Substring("[SizeX]".Length));
+if (line.IndexOf("[SizeX]") == 0){
+iniSizeX = int.Parse(line.Substring("[SizeX]".Length));
 }
 else
-if (stmp.IndexOf("[SizeY]") == 0){
-iniSizeY = int.Parse(stmp.Substring("[SizeY]".Length));
+if (line.IndexOf("[SizeY]") == 0){
+iniSizeY = int.Parse(line.Substring("[SizeY]".Length));
 }
 else
-if (stmp.IndexOf("[Maximized]") == 0){
-iniMaximized = int.Parse(stmp.Substring("[Maximized]".Length));
+if (line.IndexOf("[Maximized]") == 0){
+iniMaximized = int.Parse(line.Substring("[Maximized]".Length));
 }
 else
-if (stmp.IndexOf("[FullScreen]") == 0){
-iniFullScreen = int.Parse(stmp.Substring("[FullScreen]".Length));
+if (line.IndexOf("[FullScreen]") == 0){
+iniFullScreen = int.Parse(line.Substring("[FullScreen]".Length));
 }
 }
 }
@@ -121,14 +121,14 @@ iniLocationY = Location.Y;
 SetInitialValue();
 }
 private void SetInitialValue(){
-string ttt = "";
-ttt += "[LocationX]" + iniLocationX.ToString() + Environment.NewLine;
-ttt += "[LocationY]" + iniLocationY.ToString() + Environment.NewLine;
-ttt += "[SizeX]" + iniSizeX.ToString() + Environment.NewLine;
-ttt += "[SizeY]" + iniSizeY.ToString() + Environment.NewLine;
-ttt += "[Maximized]" + iniMaximized.ToString() + Environment.NewLine;
-ttt += "[FullScreen]" + iniFullScreen.ToString() + Environment.NewLine;
-File.WriteAllText(iniFileName, ttt);
+string text = "";
+text += "[LocationX]" + iniLocationX.ToString() + Environment.NewLine;
+text += "[LocationY]" + iniLocationY.ToString() + Environment.NewLine;
+text += "[SizeX]" + iniSizeX.ToString() + Environment.NewLine;
+text += "[SizeY]" + iniSizeY.ToString() + Environment.NewLine;
+text += "[Maximized]" + iniMaximized.ToString() + Environment.NewLine;
+text += "[FullScreen]" + iniFullScreen.ToString() + Environment.NewLine;
+File.WriteAllText(iniFileName, text);
 }
 private void axWindowsMediaPlayer1_StatusChange(object sender, EventArgs e)
 {
