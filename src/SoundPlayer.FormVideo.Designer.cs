@@ -1,10 +1,5 @@
 namespace SoundPlayer
 {
-    partial class FormVideo
-    {}
-}
-namespace SoundPlayer
-{
 using System;
 using System.Windows.Forms;
 using System.Drawing;
